@@ -1,0 +1,23 @@
+using System;
+
+class Hello
+{
+    public static void Main()
+    {
+        int a = 1;
+        int b = 1;
+        Console.Write("请输入一个正整数：");
+        int c = int.Parse(Console.ReadLine());
+        bool t;
+        // Runs at least once, so inputs below 2 print 1.
+        do
+        {
+            // Above 12, the product silently wraps around.
+            a *= b;
+            b += 1;
+            t = b <= c;
+        }
+        while (t);
+        Console.WriteLine("从1到{0}的阶乘为：{1}", c, a);
+    }
+}
