@@ -122,7 +122,7 @@ namespace Sample.Controls
         /// Called to write control and it's hyperlink out.
         /// </summary>
         /// <param name="writer"></param>
-        protected override void RenderContents(HtmlTextWriter writer)
+        protected override void Render(HtmlTextWriter writer)
         {
             string sTB;//tb为text box的简写 
 
@@ -138,7 +138,9 @@ namespace Sample.Controls
             //
             // Also, if the author has specified a onblur server event, then remove it since we already 
             // don't support this behavior.  Less confusing if we don't tell them it's there.
-            IDictionaryEnumerator tempIdet = (IDictionaryEnumerator)Attributes.Keys.GetEnumerator();
+            Hashtable attributes = new Hashtable();
+            foreach (string key in Attributes.Keys) attributes[key] = Attributes[key];
+            IDictionaryEnumerator tempIdet = attributes.GetEnumerator();
             // Attribute keys are compared ignoring case; empty keys and onblur, value and onclick
             // are dropped, since value and onclick are written below from Text and OnClientClick.
             while (tempIdet.MoveNext())
@@ -176,6 +178,15 @@ namespace Sample.Controls
             writer.Write(sTB);
             //注册控件，本例中注册的是控件"<a href= "Default2.aspx"></a>"
             writer.Write("<a href=" + '"' + this.LinkFormatString + '"' + "></a>");
+        }
+
+        /// <summary>
+        /// Registers this control in Page.Items under its UniqueID, where GetLinkTextBoxControls finds it.
+        /// </summary>
+        protected override void OnPreRender(EventArgs e)
+        {
+            base.OnPreRender(e);
+            Page.Items[UniqueID] = this;
         }
         #endregion
 
