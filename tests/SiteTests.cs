@@ -10,7 +10,7 @@ using Xunit;
 // 用户启动网站的方式：运行 002_Sample/serve；测试结束后停掉它启动的所有进程。
 public class Site : IDisposable
 {
-    public readonly HttpClient Http = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:8080/") };
+    readonly HttpClient Http = new HttpClient { BaseAddress = new Uri("http://127.0.0.1:8080/") };
     readonly Process serve;
 
     public Site()
