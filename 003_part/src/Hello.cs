@@ -5,14 +5,13 @@ class Hello
     {
         // Running product starts at 1, so an input of 0 or any negative number skips the loop and
         // prints 1.
-        int num = 1;
+        System.Numerics.BigInteger num = 1;
         Console.Write("请输入一个正整数：");
         int upper = int.Parse(Console.ReadLine());
 
         for (int i = 1;i<=upper;i++)
         {
-            // int multiplication is unchecked by default, so from 13 upward the product silently
-            // wraps (13! exceeds int.MaxValue).
+            // BigInteger grows as needed, so 13! and above, which exceed int.MaxValue, stay exact.
             num *= i;
         }
         Console.Write("|第一种for循环|");

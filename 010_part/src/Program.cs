@@ -4,7 +4,7 @@ class Hello
 {
     public static void Main()
     {
-        int a = 1;
+        System.Numerics.BigInteger a = 1;
         int b = 1;
         Console.Write("请输入一个正整数：");
         int c = int.Parse(Console.ReadLine());
@@ -12,7 +12,7 @@ class Hello
         // Runs at least once, so inputs below 2 print 1.
         do
         {
-            // Above 12, the product silently wraps around.
+            // BigInteger grows as needed, so above 12 the product stays exact.
             a *= b;
             b += 1;
             t = b <= c;
