@@ -212,7 +212,7 @@ namespace Sample.Controls
         public static LinkTextBox[] GetLinkTextBoxControls(Page currentpage)
         {
             // find how many LinkTextBox controls this web form has
-            IDictionaryEnumerator idict = (IDictionaryEnumerator)currentpage.Items.GetEnumerator();
+            IDictionaryEnumerator idict = currentpage.Items.GetEnumerator();
             // The first pass only counts matches, so the array can be sized exactly before it is
             // filled.
             int iCount = 0;
