@@ -20,7 +20,7 @@ namespace Sample.Controls
         /// Delegate declaration
         /// </summary>
         /// <param name="sender"></param>
-        /// <param name="linkTextBoxClickEventArgs"></param>
+        /// <param name="e"></param>
         public delegate void LinkTextBoxClickEventHandler(object sender, LinkTextBoxClickEventArgs e);
 
         private LinkTextBoxClickEventHandler _LinkTextBoxClick;
@@ -190,7 +190,7 @@ namespace Sample.Controls
         }
         #endregion
 
-        #region Provides 'HtmlExcaped' support, plus some utility functions.
+        #region Provides 'HtmlEscaped' support, plus some utility functions.
         /// <summary>
         /// Provides support for HTML encoded strings through DataBinding
         /// </summary>
